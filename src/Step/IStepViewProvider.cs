@@ -1,0 +1,7 @@
+namespace ETestPlatform.SubSystem.CBT.Presentation.Step
+{
+    public interface IStepViewProvider
+    {
+        IStepView GetStepView(StepViewFamily family);
+    }
+}

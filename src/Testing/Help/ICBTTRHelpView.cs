@@ -1,0 +1,9 @@
+namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Help
+{
+    public delegate void CBTTRHelpShowingEventHandler(object sender, CBTTRHelpShowingEventArgs e);
+
+    public interface ICBTTRHelpView
+    {
+        event CBTTRHelpShowingEventHandler HelpShowing;
+    }
+}

@@ -1,0 +1,7 @@
+namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
+{
+    public interface ITestingAssessmentStatViewProvider
+    {
+        ITestingAssessmentStatView GetTestingAssessmentStatView();
+    }
+}

@@ -1,0 +1,9 @@
+namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
+{
+    using System;
+
+    public interface ITestingEndTestingNavView
+    {
+        event EventHandler EndTestingNavigating;
+    }
+}
