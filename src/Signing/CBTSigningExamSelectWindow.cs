@@ -71,7 +71,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Signing
             catch (System.Exception ex)
             {
                 e.Cancel = true;                
-                CBTMessageBox.Warning(ex);
+                Testing.TestingMessageBox.GetInstance().ShowWarning(ex);
             }
         }
 

@@ -3,7 +3,6 @@
  * through settable properties and through the ISettingOptionInfo query methods, which just read
  * those same properties.
  */
-using ETestPlatform.SubSystem.CBT.Model.Setting;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Setting.Option
 {

@@ -4,7 +4,6 @@
  * each of which just returns the matching property, so any later set through a property is what
  * the model sees. The two constructors differ only in how the two flags start.
  */
-using ETestPlatform.SubSystem.CBT.Model.Setting;
 namespace ETestPlatform.SubSystem.CBT.Presentation.Setting.Option
 {
     public class SimpleSettingOptionOperation

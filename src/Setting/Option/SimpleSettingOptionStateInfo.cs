@@ -2,7 +2,6 @@
  * Keeps the caption and description of one option state. It hands them to the settings model
  * through the ISettingOptionStateInfo query methods, which read the same settable properties.
  */
-using ETestPlatform.SubSystem.CBT.Model.Setting;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Setting.Option
 {

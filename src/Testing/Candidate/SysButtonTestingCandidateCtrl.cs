@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using ETestPlatform.Infrastructure.Extension.System;
 using ETestPlatform.Support.Functions;
 
 using ETestPlatform.SubSystem.CBT.Model.Candidate;

@@ -4,7 +4,6 @@ using System.Security.Permissions;
 using System.Runtime.InteropServices;
 using ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display;
 using ETestPlatform.Biz.Model.Paper.DisplayView;
-using ETestPlatform.Support.Functions.Xml.JavaScript.Serializer;
 using ETestPlatform.Biz.Model.Paper.Response;
 using ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display.Function;
 using ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display.Notify;

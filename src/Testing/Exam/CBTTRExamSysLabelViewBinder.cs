@@ -1,4 +1,3 @@
-using ETestPlatform.Biz.Model.Exam;
 using ETestPlatform.SubSystem.CBT.Model.Exam;
 using ETestPlatform.SubSystem.CBT.Presentation.Testing.Exam;
 using ETestPlatform.SubSystem.CBT.Presentation.Model.Testing;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Help;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Help
 {

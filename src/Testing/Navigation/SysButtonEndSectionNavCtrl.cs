@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ETestPlatform.SubSystem.CBT.Presentation.Model.Testing;
 
 using ETestPlatform.Support.Functions;
-using ETestPlatform.Infrastructure.FunctionProvider;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
 {

@@ -185,6 +185,45 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
             }
         } 
         #endregion void SetFocusStates(ISNMappingCollection snMappings)
+
+        #region void ClearAnswerStates() / ClearFlagStates() / ClearFocusStates()
+        private delegate void ClearStatesHandler();
+        public void ClearAnswerStates()
+        {
+            if (IsRequireInvoke())
+            {
+                Invoke(new ClearStatesHandler(controller.ClearAnswerState));
+            }
+            else
+            {
+                controller.ClearAnswerState();
+            }
+        }
+
+        public void ClearFlagStates()
+        {
+            if (IsRequireInvoke())
+            {
+                Invoke(new ClearStatesHandler(controller.ClearFlagState));
+            }
+            else
+            {
+                controller.ClearFlagState();
+            }
+        }
+
+        public void ClearFocusStates()
+        {
+            if (IsRequireInvoke())
+            {
+                Invoke(new ClearStatesHandler(controller.ClearFocusStates));
+            }
+            else
+            {
+                controller.ClearFocusStates();
+            }
+        }
+        #endregion void ClearAnswerStates() / ClearFlagStates() / ClearFocusStates()
         #endregion ITestingSNNavView
 
         #region ITestingPageNavView
@@ -206,6 +245,36 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
             }
         }  
         #endregion ITestingPageNavView
+
+        #region void ClearSNNavItemCtrls()
+        public void ClearSNNavItemCtrls()
+        {
+            if (IsRequireInvoke())
+            {
+                Invoke(new ClearStatesHandler(controller.ClearSNNavItemCtrls));
+            }
+            else
+            {
+                controller.ClearSNNavItemCtrls();
+            }
+        }
+        #endregion void ClearSNNavItemCtrls()
+
+        #region ISNNavItemCtrl AddSNNavItemCtrl(SNMapping snMapping, bool answerState, bool flagState, bool focusState)
+        private delegate ISNNavItemCtrl AddSNNavItemCtrlHandler(SNMapping snMapping, bool answerState, bool flagState, bool focusState);
+        public ISNNavItemCtrl AddSNNavItemCtrl(SNMapping snMapping, bool answerState, bool flagState, bool focusState)
+        {
+            if (IsRequireInvoke())
+            {
+                AddSNNavItemCtrlHandler h = new AddSNNavItemCtrlHandler(controller.AddSNNavItemCtrl);
+                return (ISNNavItemCtrl)Invoke(h, new object[4] { snMapping, answerState, flagState, focusState });
+            }
+            else
+            {
+                return controller.AddSNNavItemCtrl(snMapping, answerState, flagState, focusState);
+            }
+        }
+        #endregion ISNNavItemCtrl AddSNNavItemCtrl(SNMapping snMapping, bool answerState, bool flagState, bool focusState)
 
         #region ITestingComponent
         public void SetEnabled(bool enabled)

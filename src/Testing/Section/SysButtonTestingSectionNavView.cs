@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ETestPlatform.Biz.Model.Paper.SectionSheet.UI;
 
 using ETestPlatform.SubSystem.CBT.Presentation.Common;
 using ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Section;
@@ -11,6 +10,8 @@ using ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Section;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Section
 {
+    using ETestPlatform.Biz.Model.Paper.SectionSheet.UI;
+
     public class SysButtonTestingSectionNavView : UserControl, ITestingSectionNavView
     {
         #region constructors

@@ -2,7 +2,6 @@ using System.Drawing;
 
 using ETestPlatform.SubSystem.CBT.Presentation.Common;
 using ETestPlatform.SubSystem.CBT.TestingRun.Timeline;
-using ETestPlatform.SubSystem.CBT.Exception;
 using ETestPlatform.Biz.Model.Paper.Timeline;
 using ETestPlatform.SubSystem.CBT.Presentation.Model.Testing;
 using ETestPlatform.Support.Functions;

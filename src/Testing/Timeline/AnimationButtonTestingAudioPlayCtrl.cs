@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
 
-using ETestPlatform.Infrastructure.FunctionProvider;
 using ETestPlatform.Support.Functions;
 
 using ETestPlatform.Support.Device.Models.Volume;
@@ -13,7 +12,6 @@ using ETestPlatform.SubSystem.CBT.Presentation.Model.Testing;
 using ETestPlatform.SubSystem.CBT.TestingRun.Timeline;
 
 using ETestPlatform.SubSystem.CBT.Presentation.Common;
-using ETestPlatform.Infrastructure.DataType.Resource;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
 {

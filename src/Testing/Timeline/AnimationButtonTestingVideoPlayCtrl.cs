@@ -212,6 +212,11 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
         public static Image Icon_Stopping = null;
         #region ITestingVideoPlayView成员
         public event EventHandler SetVisibleInvokedNotify;
+
+        public bool GetVisible()
+        {
+            return this.videoPlayView.GetVisible();
+        }
         #endregion ITestingVideoPlayView成员
     }
 }

@@ -6,7 +6,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using ETestPlatform.Support.Device.Models.Audio.Play;
-using ETestPlatform.Support.Device.Models.Media;
 using ETestPlatform.Support.Device.Models.Volume;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline

@@ -1,0 +1,9 @@
+namespace ETestPlatform.SubSystem.CBT.Model.Testing
+{
+    /// <summary>
+    /// CBT 测试考生信息。
+    /// </summary>
+    public class CBTTestingCandidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ETestPlatform.SubSystem.CBT.TestingRun.Data
+{
+    /// <summary>
+    /// 测试运行测试卷统计上下文数据。
+    /// </summary>
+    public class TRAssessmentStatContextData
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace ETestPlatform.SubSystem.CBT.TestingRun.Exam
+{
+    /// <summary>
+    /// 测试运行考试集合。
+    /// </summary>
+    public interface ITRExamCollection : IEnumerable<TRExam>
+    {
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+
+namespace ETestPlatform.Support.Functions
+{
+    /// <summary>
+    /// 对象事件观察者：一个共享的通知通道，发布者调用 Notify，订阅者通过 Notified 收到通知。
+    /// </summary>
+    /// <typeparam name="T">通知所携带的参数类型。</typeparam>
+    public class ObjectEventObserver<T>
+    {
+        #region 构造函数
+        /// <summary>
+        /// 初始化一个没有订阅者的观察者。
+        /// </summary>
+        public ObjectEventObserver()
+        {
+        }
+        #endregion
+
+        #region 事件
+        /// <summary>
+        /// 收到通知事件。
+        /// </summary>
+        public event EventHandler<T> Notified;
+
+        /// <summary>
+        /// 引发收到通知事件。
+        /// </summary>
+        /// <param name="sender">引发通知的对象。</param>
+        /// <param name="e">通知参数。</param>
+        protected void OnNotified(object sender, T e)
+        {
+            if (this.Notified != null)
+            {
+                this.Notified(sender, e);
+            }
+        }
+        #endregion
+
+        #region 公开方法
+        /// <summary>
+        /// 以指定的发送者和参数通知所有订阅者。
+        /// </summary>
+        /// <param name="sender">引发通知的对象。</param>
+        /// <param name="e">通知参数。</param>
+        public void Notify(object sender, T e)
+        {
+            this.OnNotified(sender, e);
+        }
+        #endregion
+    }
+}

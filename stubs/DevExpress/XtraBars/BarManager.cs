@@ -1,0 +1,166 @@
+// Stand-in for the DevExpress BarManager: keeps the bars, dock controls and items of a form and
+// shows each bar's ToolStrip in the dock control docked at the top (one of its DockControls, or,
+// when none is and the Form is set, one it adds to the form itself). Between BeginInit and EndInit
+// it waits, so the designer code may set things in any order.
+namespace DevExpress.XtraBars
+{
+    using System;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+    using DevExpress.Utils;
+
+    /// <summary>
+    /// 栏管理器。
+    /// </summary>
+    public class BarManager : Component, ISupportInitialize
+    {
+        private Control form;
+        private int initCount;
+        // 没有停靠在顶部的停靠控件时自建的顶部停靠控件。
+        private BarDockControl ownTopDockControl;
+
+        public BarManager()
+        {
+            this.Bars = new OwnedCollection<Bar>(this.OnBarAdded, this.OnBarRemoved);
+            this.DockControls = new OwnedCollection<BarDockControl>(this.OnDockControlAdded, this.OnDockControlRemoved);
+            this.Items = new OwnedCollection<BarItem>();
+        }
+
+        /// <summary>
+        /// 获取栏。
+        /// </summary>
+        public OwnedCollection<Bar> Bars { get; private set; }
+
+        /// <summary>
+        /// 获取停靠控件。
+        /// </summary>
+        public OwnedCollection<BarDockControl> DockControls { get; private set; }
+
+        /// <summary>
+        /// 获取栏项。
+        /// </summary>
+        public OwnedCollection<BarItem> Items { get; private set; }
+
+        /// <summary>
+        /// 获取或设置承载栏的窗体（或用户控件）。
+        /// </summary>
+        public Control Form
+        {
+            get { return this.form; }
+            set
+            {
+                this.form = value;
+                this.UpdateDockControls();
+            }
+        }
+
+        /// <summary>
+        /// 获取或设置已分配的最大栏项编号。
+        /// </summary>
+        public int MaxItemId { get; set; }
+
+        public void BeginInit()
+        {
+            this.initCount++;
+        }
+
+        public void EndInit()
+        {
+            this.initCount--;
+            this.UpdateDockControls();
+        }
+
+        private void OnBarAdded(Bar bar)
+        {
+            bar.Manager = this;
+            this.UpdateDockControls();
+        }
+
+        private void OnBarRemoved(Bar bar)
+        {
+            bar.Manager = null;
+            bar.ToolStrip.Parent = null;
+        }
+
+        private void OnDockControlAdded(BarDockControl dockControl)
+        {
+            dockControl.DockChanged += new EventHandler(this.OnDockControlDockChanged);
+            this.UpdateDockControls();
+        }
+
+        private void OnDockControlRemoved(BarDockControl dockControl)
+        {
+            dockControl.DockChanged -= new EventHandler(this.OnDockControlDockChanged);
+            this.UpdateDockControls();
+        }
+
+        private void OnDockControlDockChanged(object sender, EventArgs e)
+        {
+            this.UpdateDockControls();
+        }
+
+        /// <summary>
+        /// 把各栏放进顶部停靠控件。
+        /// </summary>
+        private void UpdateDockControls()
+        {
+            if (this.initCount > 0)
+            {
+                return;
+            }
+
+            BarDockControl top = null;
+            foreach (BarDockControl dockControl in this.DockControls)
+            {
+                if (dockControl.Dock == DockStyle.Top)
+                {
+                    top = dockControl;
+                    break;
+                }
+            }
+
+            if (top == null)
+            {
+                if (this.form == null)
+                {
+                    return;
+                }
+
+                if (this.ownTopDockControl == null)
+                {
+                    this.ownTopDockControl = new BarDockControl();
+                    this.ownTopDockControl.Dock = DockStyle.Top;
+                }
+
+                top = this.ownTopDockControl;
+            }
+
+            if (this.form != null && top.Parent != this.form
+                && (top.Parent == null || top == this.ownTopDockControl))
+            {
+                this.form.Controls.Add(top);
+            }
+
+            int height = 0;
+            foreach (Bar bar in this.Bars)
+            {
+                if (bar.ToolStrip.Parent != top)
+                {
+                    top.Controls.Add(bar.ToolStrip);
+                }
+
+                height += bar.ToolStrip.Height;
+            }
+
+            if (top == this.ownTopDockControl)
+            {
+                top.Height = height;
+            }
+            else if (this.ownTopDockControl != null)
+            {
+                this.ownTopDockControl.Dispose();
+                this.ownTopDockControl = null;
+            }
+        }
+    }
+}
