@@ -103,7 +103,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Setting.Option
                     bsi.Alignment = BarItemLinkAlignment.Right;
                     bsi.Appearance.ForeColor = ViewRenderColor;
                     bsi.Appearance.Font = new System.Drawing.Font(bsi.Appearance.Font, System.Drawing.FontStyle.Bold);
-                    bsi.Appearance.Font = new System.Drawing.Font(bsi.Appearance.Font.Name, 20f);
+                    bsi.Appearance.Font = new System.Drawing.Font(bsi.Appearance.Font.Name, 20f, bsi.Appearance.Font.Style);
                     bsi.ItemClick += bbi_new_ItemClick;
 
                     UpdateSettingOptionOperationDisplayInfo(bsi, soo);
@@ -169,7 +169,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Setting.Option
             foreach (ISettingOptionOperation soo in settingOption.GetSettingOptionOperations())
             {
                 ++sooIndex;
-                bbi = ((BarButtonItem)bar.ItemLinks[sooIndex].Item);
+                bbi = (BarButtonItem)bils.Find(l => string.Equals(l.Item.Name, soo.GetSettingOptionOperateName()) && string.Equals((string)l.Item.Tag, settingOption.GetSettingOptionInfo().GetSettingOptionName())).Item;
 
                 UpdateSettingOptionOperationDisplayInfo(bbi, soo);
             }
