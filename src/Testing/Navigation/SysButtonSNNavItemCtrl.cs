@@ -160,6 +160,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
             this.AnswerState = false;
             this.FlagState = false;
             this.focusState = false;
+            this.SetStyle(ControlStyles.StandardClick | ControlStyles.StandardDoubleClick, true);
         }
 
         /// <summary> 

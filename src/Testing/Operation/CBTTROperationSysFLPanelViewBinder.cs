@@ -24,6 +24,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Operation {
       e.Control.VisibleChanged += new EventHandler(OnControlVisibleChanged);
     }
     void OnControlVisibleChanged(object sender, EventArgs e) {
+      this.bindCtrl.Visible = true; // 面板隐藏时，子控件的 Visible 总为 false
       foreach (Control ctl in this.bindCtrl.Controls) {
         if (ctl.Visible) {
           this.bindCtrl.Visible = true;
