@@ -3,6 +3,9 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
+// Mono's Windows Forms can hang when two test classes show modal windows at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ETestPlatform.SubSystem.CBT.Presentation.Tests
 {
     /// <summary>

@@ -7,7 +7,6 @@ using ETestPlatform.SubSystem.CBT.Presentation.Common;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Common
 {
-    [Collection("Common modal windows")]
     public class CommonViewTests
     {
         private class HostForm : Form { }

@@ -7,7 +7,6 @@ using ETestPlatform.SubSystem.CBT.Presentation.Common;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Common
 {
-    [Collection("Common modal windows")]
     public class ProgressWindowTests
     {
         private class Task : ProgressWindow.IProgressTask

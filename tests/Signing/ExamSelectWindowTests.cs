@@ -7,16 +7,6 @@ using ETestPlatform.SubSystem.CBT.TestingRun.Exam;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Signing
 {
-    /// <summary>
-    /// Mono's WinForms hangs or crashes now and then when these modal windows run beside another
-    /// test class's controls, so this class runs alone.
-    /// </summary>
-    [CollectionDefinition("Signing modal windows", DisableParallelization = true)]
-    public class SigningModalWindows
-    {
-    }
-
-    [Collection("Signing modal windows")]
     public class ExamSelectWindowTests
     {
         private static void Click(Form form, string text)
