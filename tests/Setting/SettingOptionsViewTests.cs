@@ -137,10 +137,11 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Setting
 
         private static ToolStrip Strip(BarManager manager, Bar bar)
         {
-            Panel host = new Panel();
+            BarDockControl top = new BarDockControl();
+            top.Dock = DockStyle.Top;
+            manager.DockControls.Add(top);
             manager.Bars.Add(bar);
-            manager.Form = host;
-            return host.Controls.OfType<BarDockControl>().Single().Controls.OfType<ToolStrip>().Single();
+            return top.Controls.OfType<ToolStrip>().Single();
         }
 
         // Buttons as "caption", " -e" when disabled, " -v" when not shown.

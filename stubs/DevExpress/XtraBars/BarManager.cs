@@ -1,7 +1,6 @@
 // Stand-in for the DevExpress BarManager: keeps the bars, dock controls and items of a form and
-// shows each bar's ToolStrip in the dock control docked at the top (one of its DockControls, or,
-// when none is and the Form is set, one it adds to the form itself). Between BeginInit and EndInit
-// it waits, so the designer code may set things in any order.
+// shows each bar's ToolStrip in the one of its DockControls that is docked at the top. Between
+// BeginInit and EndInit it waits, so the designer code may set things in any order.
 namespace DevExpress.XtraBars
 {
     using System;
@@ -14,10 +13,7 @@ namespace DevExpress.XtraBars
     /// </summary>
     public class BarManager : Component, ISupportInitialize
     {
-        private Control form;
         private int initCount;
-        // 没有停靠在顶部的停靠控件时自建的顶部停靠控件。
-        private BarDockControl ownTopDockControl;
 
         public BarManager()
         {
@@ -44,15 +40,7 @@ namespace DevExpress.XtraBars
         /// <summary>
         /// 获取或设置承载栏的窗体（或用户控件）。
         /// </summary>
-        public Control Form
-        {
-            get { return this.form; }
-            set
-            {
-                this.form = value;
-                this.UpdateDockControls();
-            }
-        }
+        public Control Form { get; set; }
 
         /// <summary>
         /// 获取或设置已分配的最大栏项编号。
@@ -121,45 +109,15 @@ namespace DevExpress.XtraBars
 
             if (top == null)
             {
-                if (this.form == null)
-                {
-                    return;
-                }
-
-                if (this.ownTopDockControl == null)
-                {
-                    this.ownTopDockControl = new BarDockControl();
-                    this.ownTopDockControl.Dock = DockStyle.Top;
-                }
-
-                top = this.ownTopDockControl;
+                return;
             }
 
-            if (this.form != null && top.Parent != this.form
-                && (top.Parent == null || top == this.ownTopDockControl))
-            {
-                this.form.Controls.Add(top);
-            }
-
-            int height = 0;
             foreach (Bar bar in this.Bars)
             {
                 if (bar.ToolStrip.Parent != top)
                 {
                     top.Controls.Add(bar.ToolStrip);
                 }
-
-                height += bar.ToolStrip.Height;
-            }
-
-            if (top == this.ownTopDockControl)
-            {
-                top.Height = height;
-            }
-            else if (this.ownTopDockControl != null)
-            {
-                this.ownTopDockControl.Dispose();
-                this.ownTopDockControl = null;
             }
         }
     }
