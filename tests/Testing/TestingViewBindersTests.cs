@@ -30,7 +30,6 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Testing
         public void UserClick() { this.OnClick(EventArgs.Empty); }
     }
 
-    [Collection("Windows")]
     public class TestingViewBindersTests
     {
         [Fact]

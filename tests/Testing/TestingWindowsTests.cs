@@ -10,15 +10,6 @@ using Xunit;
 
 namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Testing
 {
-    /// <summary>
-    /// Tests that show windows run alone: Mono can hang when two threads show modal windows at once.
-    /// </summary>
-    [CollectionDefinition("Windows", DisableParallelization = true)]
-    public class WindowsCollection
-    {
-    }
-
-    [Collection("Windows")]
     public class TestingWindowsTests
     {
         /// <summary>
