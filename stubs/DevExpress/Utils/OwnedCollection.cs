@@ -38,14 +38,6 @@ namespace DevExpress.Utils
             this.OnAdded(item);
         }
 
-        protected override void SetItem(int index, T item)
-        {
-            T old = this[index];
-            base.SetItem(index, item);
-            this.OnRemoved(old);
-            this.OnAdded(item);
-        }
-
         protected override void RemoveItem(int index)
         {
             T old = this[index];

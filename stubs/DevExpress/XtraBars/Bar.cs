@@ -137,7 +137,7 @@ namespace DevExpress.XtraBars
 
         private BarItemLink AddLink(BarItem item, bool beginGroup)
         {
-            BarItemLink link = new BarItemLink(item, null, beginGroup);
+            BarItemLink link = new BarItemLink(item, beginGroup);
             if (this.Manager != null && !this.Manager.Items.Contains(item))
             {
                 this.Manager.Items.Add(item);

@@ -11,10 +11,9 @@ namespace DevExpress.XtraBars
     /// </summary>
     public class BarItemLink
     {
-        internal BarItemLink(BarItem item, BarItem ownerItem, bool beginGroup)
+        internal BarItemLink(BarItem item, bool beginGroup)
         {
             this.Item = item;
-            this.OwnerItem = ownerItem;
             this.Button = new ToolStripButton();
             this.Button.Click += new EventHandler(this.OnButtonClick);
             if (beginGroup)
@@ -32,7 +31,7 @@ namespace DevExpress.XtraBars
         public BarItem Item { get; private set; }
 
         /// <summary>
-        /// 获取包含此链接的子菜单项；直接放在栏上的链接为 null。
+        /// 获取包含此链接的子菜单项；链接都直接放在栏上，故总为 null。
         /// </summary>
         public BarItem OwnerItem { get; private set; }
 

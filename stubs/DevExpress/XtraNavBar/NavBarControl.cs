@@ -31,7 +31,7 @@ namespace DevExpress.XtraNavBar
         public NavBarControl()
         {
             this.Groups = new OwnedCollection<NavBarGroup>(this.OnGroupAdded, this.OnGroupRemoved);
-            this.Items = new OwnedCollection<NavBarItem>(null, this.OnItemRemoved);
+            this.Items = new OwnedCollection<NavBarItem>();
             this.OptionsNavPane = new NavPaneOptions();
         }
 
@@ -41,7 +41,7 @@ namespace DevExpress.XtraNavBar
         public OwnedCollection<NavBarGroup> Groups { get; private set; }
 
         /// <summary>
-        /// 获取导航项；移除一项即移除它在各组中的链接。
+        /// 获取导航项。
         /// </summary>
         public OwnedCollection<NavBarItem> Items { get; private set; }
 
@@ -86,20 +86,6 @@ namespace DevExpress.XtraNavBar
         private void OnGroupChanged(object sender, EventArgs e)
         {
             this.UpdateView();
-        }
-
-        private void OnItemRemoved(NavBarItem item)
-        {
-            foreach (NavBarGroup group in this.Groups)
-            {
-                for (int i = group.ItemLinks.Count - 1; i >= 0; i--)
-                {
-                    if (group.ItemLinks[i].Item == item)
-                    {
-                        group.ItemLinks.RemoveAt(i);
-                    }
-                }
-            }
         }
 
         /// <summary>

@@ -2,7 +2,6 @@
 // whose focused node is the selected node.
 namespace DevExpress.XtraTreeList
 {
-    using System.Collections;
     using System.Windows.Forms;
     using DevExpress.Utils;
     using DevExpress.XtraTreeList.Columns;
@@ -55,7 +54,7 @@ namespace DevExpress.XtraTreeList
         }
 
         /// <summary>
-        /// 在父节点下（父节点为 null 时在根下）追加节点；nodeData 为值数组时依列的次序取作各列的值。
+        /// 在父节点下（父节点为 null 时在根下）追加节点。
         /// </summary>
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
@@ -67,15 +66,6 @@ namespace DevExpress.XtraTreeList
             else
             {
                 parentNode.Nodes.Add(node);
-            }
-
-            IList values = nodeData as IList;
-            if (values != null)
-            {
-                for (int i = 0; i < values.Count && i < this.Columns.Count; i++)
-                {
-                    node.SetValue(this.Columns[i], values[i]);
-                }
             }
 
             return node;
