@@ -72,24 +72,34 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Navigation
         }
 
         [Fact]
-        public void DoubleClick_RaisesSNItemReloading()
+        public void Click_NavigatesOnce_DoubleClick_RaisesSNItemReloading()
         {
             SysButtonTestingPageNavView view = new SysButtonTestingPageNavView();
             SNMappingList mappings = Mappings(1);
             view.SetSNMappings(mappings);
-            SNMapping reloaded = null;
-            view.SNItemReloading += (s, e) => reloaded = e.SNMapping;
+            int navigated = 0, reloaded = 0;
+            view.SNItemNavigating += (s, e) => navigated++;
+            view.SNItemReloading += (s, e) => { Assert.Same(mappings[0], e.SNMapping); reloaded++; };
             SysButtonSNNavItemCtrl button = Buttons(view)[0];
             IntPtr unused = button.Handle;
 
+            // 实际单击、双击时 Mono 送达按钮的鼠标消息。
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (int msg in new[] { 0x201, 0x202, 0x203, 0x202 })
+            Action<int[]> send = msgs =>
             {
-                Message m = Message.Create(button.Handle, msg, (IntPtr)1, (IntPtr)((5 << 16) | 5));
-                wndProc.Invoke(button, new object[] { m });
-            }
+                foreach (int msg in msgs)
+                {
+                    Message m = Message.Create(button.Handle, msg, (IntPtr)(msg == 0x202 ? 0 : 1), (IntPtr)((5 << 16) | 5));
+                    wndProc.Invoke(button, new object[] { m });
+                }
+            };
 
-            Assert.Same(mappings[0], reloaded);
+            send(new[] { 0x201, 0x202 });
+            Assert.Equal(1, navigated);
+            Assert.Equal(0, reloaded);
+
+            send(new[] { 0x201, 0x202, 0x203, 0x202 });
+            Assert.Equal(1, reloaded);
         }
 
         [Fact]

@@ -160,7 +160,6 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
             this.AnswerState = false;
             this.FlagState = false;
             this.focusState = false;
-            this.SetStyle(ControlStyles.StandardClick | ControlStyles.StandardDoubleClick, true);
         }
 
         /// <summary> 
@@ -175,6 +174,24 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
             this.Text = snMapping.SNNavText;
             this.SNMapping = snMapping;
         }
+
+        #region Button 成员
+
+        /// <summary>
+        /// 引发 <see cref="Control.MouseDown"/> 事件；
+        /// 双击的第二次按下时引发 <see cref="Control.DoubleClick"/> 事件。
+        /// </summary>
+        /// <param name="mevent">鼠标事件数据。</param>
+        protected override void OnMouseDown(MouseEventArgs mevent)
+        {
+            base.OnMouseDown(mevent);
+            if (mevent.Clicks == 2)
+            {
+                this.OnDoubleClick(mevent);
+            }
+        }
+
+        #endregion
 
         #region ISNNavItemCtrl 成员
 
