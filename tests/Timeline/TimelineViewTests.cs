@@ -233,11 +233,15 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Timeline
             ctrl.StopVideo(a);
             Assert.Same(this.stopping, button.AnimationImage);
 
+            int notified = 0;
+            ctrl.SetVisibleInvokedNotify += (s, e) => { Assert.Same(ctrl, s); notified++; };
             ctrl.SetVisible(false);
+            Assert.Equal(1, notified);
             Assert.False(button.Visible);
             Assert.False(view.GetVisible());
             Assert.False(ctrl.GetVisible());
             ctrl.SetVisible(true);
+            Assert.Equal(2, notified);
             Assert.True(button.Visible);
             Assert.True(ctrl.GetVisible());
         }

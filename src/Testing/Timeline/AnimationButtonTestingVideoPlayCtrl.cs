@@ -23,6 +23,8 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
             this.bindControl.AnimationImage = AnimationButtonTestingVideoPlayCtrl.Icon_Stopping;
 
             this.counter = IntCounter.Zero();
+
+            this.videoPlayView.SetVisibleInvokedNotify += new EventHandler(videoPlayView_SetVisibleInvokedNotify);
         }
         #endregion construct
 
@@ -212,6 +214,14 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
         public static Image Icon_Stopping = null;
         #region ITestingVideoPlayView成员
         public event EventHandler SetVisibleInvokedNotify;
+
+        void videoPlayView_SetVisibleInvokedNotify(object sender, EventArgs e)
+        {
+            if (this.SetVisibleInvokedNotify != null)
+            {
+                this.SetVisibleInvokedNotify(this, e);
+            }
+        }
 
         public bool GetVisible()
         {
