@@ -78,6 +78,9 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Common
                 progressTask.StartProgressTask(this);
                 DialogResult = DialogResult.OK;
             }
+            catch (ThreadAbortException)
+            {
+            }
             catch (Exception e)
             {
                 StringBuilder sb = new StringBuilder();

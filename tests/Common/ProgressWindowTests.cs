@@ -54,12 +54,14 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Common
         public void TaskThrows_ShowsMessageAndStack_EndsCancel()
         {
             string message = null;
+            int shown = 0;
             Task task = new Task();
             task.Start = view => { throw new InvalidOperationException("disk gone"); };
             ProgressWindow window = new ProgressWindow(task);
-            window.EventMessageDetailShowing += (s, e) => message = e.Message;
+            window.EventMessageDetailShowing += (s, e) => { message = e.Message; shown++; };
 
             Assert.Equal(DialogResult.Cancel, window.ShowDialog());
+            Assert.Equal(1, shown);
             Assert.StartsWith("disk gone", message);
             Assert.Contains("TaskThrows_ShowsMessageAndStack_EndsCancel", message);
         }
@@ -69,21 +71,28 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Common
         {
             ManualResetEvent started = new ManualResetEvent(false);
             bool aborted = false;
+            Thread worker = null;
             Task task = new Task();
             task.Start = view =>
             {
+                worker = Thread.CurrentThread;
                 try { started.Set(); Thread.Sleep(Timeout.Infinite); }
                 catch (ThreadAbortException) { aborted = true; }
             };
+            ProgressWindow window = new ProgressWindow(task);
+            int shown = 0;
+            window.EventMessageDetailShowing += (s, e) => shown++;
             TestUi.WhenShown<ProgressWindow>(w =>
             {
                 TestUi.PumpUntil(() => started.WaitOne(0));
                 Find<SimpleButton>(w).PerformClick();
+                TestUi.PumpUntil(() => !worker.IsAlive);
             });
 
-            Assert.Equal(DialogResult.Cancel, ProgressWindow.ShowWindow(task));
+            Assert.Equal(DialogResult.Cancel, window.ShowDialog());
             Assert.Equal(1, task.Cancelled);
-            Assert.True(TestUi.PumpUntil(() => aborted));
+            Assert.True(aborted && !worker.IsAlive);
+            Assert.Equal(0, shown);
         }
     }
 }
