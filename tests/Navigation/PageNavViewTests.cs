@@ -20,7 +20,9 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Navigation
 
         private static SNMappingList Mappings(int count)
         {
-            return new SNMappingList(Enumerable.Range(1, count).Select(i => new SNMapping(i.ToString(), P(i))));
+            SNMappingList list = new SNMappingList();
+            list.AddRange(Enumerable.Range(1, count).Select(i => new SNMapping(i.ToString(), P(i))));
+            return list;
         }
 
         private static SysButtonSNNavItemCtrl[] Buttons(Control view)

@@ -8,7 +8,5 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Help
     public class CBTTRHelpShowingEventArgs : EventArgs
     {
         public CBTTRHelpShowingEventArgs() { }
-
-        public static readonly CBTTRHelpShowingEventArgs EmptyArgs = new CBTTRHelpShowingEventArgs();
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-
 namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Help
 {
     /// <summary>

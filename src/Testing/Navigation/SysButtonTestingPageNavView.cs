@@ -144,6 +144,22 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
         }  
         #endregion void SetAnswerStates_LastAnswerState_LastAnswerState(IPageResponseEntryCollection pageResponseEntries)
 
+        #region void ClearAnswerStates()
+        private delegate void ClearAnswerStatesHandler();
+        public void ClearAnswerStates()
+        {
+            if (IsRequireInvoke())
+            {
+                ClearAnswerStatesHandler h = new ClearAnswerStatesHandler(controller.ClearAnswerState);
+                Invoke(h);
+            }
+            else
+            {
+                controller.ClearAnswerState();
+            }
+        }
+        #endregion void ClearAnswerStates()
+
         #region void SetFlagState(PageFlagEntry pageFlagEntry)
         private delegate void SetFlagStateHandler(PageFlagEntry pageFlagEntry);
         public void SetFlagState(PageFlagEntry pageFlagEntry)
@@ -170,6 +186,22 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
         }
         #endregion void SetFlagStates(IPageFlagEntryCollection pageFlagEntries)
 
+        #region void ClearFlagStates()
+        private delegate void ClearFlagStatesHandler();
+        public void ClearFlagStates()
+        {
+            if (IsRequireInvoke())
+            {
+                ClearFlagStatesHandler h = new ClearFlagStatesHandler(controller.ClearFlagState);
+                Invoke(h);
+            }
+            else
+            {
+                controller.ClearFlagState();
+            }
+        }
+        #endregion void ClearFlagStates()
+
         #region void SetFocusStates(ISNMappingCollection snMappings)
         private delegate void SetFocusStatesHandler(ISNMappingCollection snMappings);
         public void SetFocusStates(ISNMappingCollection snMappings)
@@ -186,44 +218,21 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
         } 
         #endregion void SetFocusStates(ISNMappingCollection snMappings)
 
-        #region void ClearAnswerStates() / ClearFlagStates() / ClearFocusStates()
-        private delegate void ClearStatesHandler();
-        public void ClearAnswerStates()
-        {
-            if (IsRequireInvoke())
-            {
-                Invoke(new ClearStatesHandler(controller.ClearAnswerState));
-            }
-            else
-            {
-                controller.ClearAnswerState();
-            }
-        }
-
-        public void ClearFlagStates()
-        {
-            if (IsRequireInvoke())
-            {
-                Invoke(new ClearStatesHandler(controller.ClearFlagState));
-            }
-            else
-            {
-                controller.ClearFlagState();
-            }
-        }
-
+        #region void ClearFocusStates()
+        private delegate void ClearFocusStatesHandler();
         public void ClearFocusStates()
         {
             if (IsRequireInvoke())
             {
-                Invoke(new ClearStatesHandler(controller.ClearFocusStates));
+                ClearFocusStatesHandler h = new ClearFocusStatesHandler(controller.ClearFocusStates);
+                Invoke(h);
             }
             else
             {
                 controller.ClearFocusStates();
             }
         }
-        #endregion void ClearAnswerStates() / ClearFlagStates() / ClearFocusStates()
+        #endregion void ClearFocusStates()
         #endregion ITestingSNNavView
 
         #region ITestingPageNavView
@@ -244,14 +253,15 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
                 Parent.ResumeLayout();
             }
         }  
-        #endregion ITestingPageNavView
 
         #region void ClearSNNavItemCtrls()
+        private delegate void ClearSNNavItemCtrlsHandler();
         public void ClearSNNavItemCtrls()
         {
             if (IsRequireInvoke())
             {
-                Invoke(new ClearStatesHandler(controller.ClearSNNavItemCtrls));
+                ClearSNNavItemCtrlsHandler h = new ClearSNNavItemCtrlsHandler(controller.ClearSNNavItemCtrls);
+                Invoke(h);
             }
             else
             {
@@ -275,6 +285,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
             }
         }
         #endregion ISNNavItemCtrl AddSNNavItemCtrl(SNMapping snMapping, bool answerState, bool flagState, bool focusState)
+        #endregion ITestingPageNavView
 
         #region ITestingComponent
         public void SetEnabled(bool enabled)

@@ -49,11 +49,6 @@ namespace DevExpress.XtraBars
         internal BarItem Item { get; private set; }
 
         internal bool BeginGroup { get; private set; }
-
-        /// <summary>
-        /// 获取据此在栏上建立的链接。
-        /// </summary>
-        internal BarItemLink Link { get; set; }
     }
 
     /// <summary>
@@ -68,8 +63,7 @@ namespace DevExpress.XtraBars
             this.ToolStrip.GripStyle = ToolStripGripStyle.Hidden;
             this.ItemLinks = new OwnedCollection<BarItemLink>(
                 link => this.UpdateToolStrip(), link => this.UpdateToolStrip());
-            this.LinksPersistInfo = new OwnedCollection<LinkPersistInfo>(
-                this.OnLinkPersistInfoAdded, this.OnLinkPersistInfoRemoved);
+            this.LinksPersistInfo = new OwnedCollection<LinkPersistInfo>(this.OnLinkPersistInfoAdded);
             this.OptionsBar = new BarOptions();
         }
 
@@ -149,12 +143,7 @@ namespace DevExpress.XtraBars
 
         private void OnLinkPersistInfoAdded(LinkPersistInfo info)
         {
-            info.Link = this.AddLink(info.Item, info.BeginGroup);
-        }
-
-        private void OnLinkPersistInfoRemoved(LinkPersistInfo info)
-        {
-            this.RemoveLink(info.Link);
+            this.AddLink(info.Item, info.BeginGroup);
         }
 
         private void UpdateToolStrip()

@@ -3,7 +3,6 @@
 // BeginInit and EndInit it waits, so the designer code may set things in any order.
 namespace DevExpress.XtraBars
 {
-    using System;
     using System.ComponentModel;
     using System.Windows.Forms;
     using DevExpress.Utils;
@@ -17,8 +16,8 @@ namespace DevExpress.XtraBars
 
         public BarManager()
         {
-            this.Bars = new OwnedCollection<Bar>(this.OnBarAdded, this.OnBarRemoved);
-            this.DockControls = new OwnedCollection<BarDockControl>(this.OnDockControlAdded, this.OnDockControlRemoved);
+            this.Bars = new OwnedCollection<Bar>(this.OnBarAdded);
+            this.DockControls = new OwnedCollection<BarDockControl>(dockControl => this.UpdateDockControls());
             this.Items = new OwnedCollection<BarItem>();
         }
 
@@ -61,29 +60,6 @@ namespace DevExpress.XtraBars
         private void OnBarAdded(Bar bar)
         {
             bar.Manager = this;
-            this.UpdateDockControls();
-        }
-
-        private void OnBarRemoved(Bar bar)
-        {
-            bar.Manager = null;
-            bar.ToolStrip.Parent = null;
-        }
-
-        private void OnDockControlAdded(BarDockControl dockControl)
-        {
-            dockControl.DockChanged += new EventHandler(this.OnDockControlDockChanged);
-            this.UpdateDockControls();
-        }
-
-        private void OnDockControlRemoved(BarDockControl dockControl)
-        {
-            dockControl.DockChanged -= new EventHandler(this.OnDockControlDockChanged);
-            this.UpdateDockControls();
-        }
-
-        private void OnDockControlDockChanged(object sender, EventArgs e)
-        {
             this.UpdateDockControls();
         }
 

@@ -12,8 +12,8 @@ namespace DevExpress.XtraNavBar
     /// </summary>
     public class NavBarItemLinkCollection : OwnedCollection<NavBarItemLink>
     {
-        public NavBarItemLinkCollection(Action<NavBarItemLink> added, Action<NavBarItemLink> removed)
-            : base(added, removed)
+        public NavBarItemLinkCollection(Action<NavBarItemLink> added)
+            : base(added)
         {
         }
 
@@ -41,7 +41,7 @@ namespace DevExpress.XtraNavBar
             this.Header.AutoSize = false;
             this.Header.TextAlign = ContentAlignment.MiddleLeft;
             this.Header.BackColor = SystemColors.ControlDark;
-            this.ItemLinks = new NavBarItemLinkCollection(this.OnLinkAdded, this.OnLinkRemoved);
+            this.ItemLinks = new NavBarItemLinkCollection(this.OnLinkAdded);
         }
 
         /// <summary>
@@ -89,12 +89,6 @@ namespace DevExpress.XtraNavBar
         private void OnLinkAdded(NavBarItemLink link)
         {
             link.Group = this;
-            this.OnChanged();
-        }
-
-        private void OnLinkRemoved(NavBarItemLink link)
-        {
-            link.Group = null;
             this.OnChanged();
         }
 

@@ -36,7 +36,11 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display
             this.PageResponseEntries = pageResponseEntries;
         }
 
-        public PageResponseEntryList PageResponseEntries { get; protected set; }
+        public PageResponseEntryList PageResponseEntries
+        {
+            get;
+            protected set;
+        }
     }
 
     /// <summary>
@@ -49,7 +53,11 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display
             this.PageFlagEntries = pageFlagEntries;
         }
 
-        public PageFlagEntryList PageFlagEntries { get; protected set; }
+        public PageFlagEntryList PageFlagEntries
+        {
+            get;
+            protected set;
+        }
     }
 
     /// <summary>
@@ -69,7 +77,11 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display
             this.PageItemAttrItems = pageItemAttrItems;
         }
 
-        public List<PageItemAttrItem> PageItemAttrItems { get; protected set; }
+        public List<PageItemAttrItem> PageItemAttrItems
+        {
+            get;
+            protected set;
+        }
     }
 
     /// <summary>
@@ -82,7 +94,11 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display
             this.PageEIAInvokeNotify = pageEIAInvokeNotify;
         }
 
-        public PageEIAInvokeNotify PageEIAInvokeNotify { get; protected set; }
+        public PageEIAInvokeNotify PageEIAInvokeNotify
+        {
+            get;
+            protected set;
+        }
     }
 
     /// <summary>

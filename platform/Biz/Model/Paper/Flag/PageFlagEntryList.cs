@@ -11,10 +11,5 @@ namespace ETestPlatform.Biz.Model.Paper.Flag
             : base()
         {
         }
-
-        public PageFlagEntryList(IEnumerable<PageFlagEntry> collection)
-            : base(collection)
-        {
-        }
     }
 }

@@ -11,10 +11,5 @@ namespace ETestPlatform.Biz.Model.Paper.Response
             : base()
         {
         }
-
-        public PageResponseEntryList(IEnumerable<PageResponseEntry> collection)
-            : base(collection)
-        {
-        }
     }
 }

@@ -11,10 +11,5 @@ namespace ETestPlatform.Biz.Model.Paper.Response
             : base()
         {
         }
-
-        public PageResponseEntryStatList(IEnumerable<PageResponseEntryStat> collection)
-            : base(collection)
-        {
-        }
     }
 }

@@ -11,10 +11,5 @@ namespace ETestPlatform.SubSystem.CBT.TestingRun.Exam
             : base()
         {
         }
-
-        public TRExamList(IEnumerable<TRExam> collection)
-            : base(collection)
-        {
-        }
     }
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 
-
 namespace ETestPlatform.SubSystem.CBT.Presentation.Managing.TestingCandidate.Imp.Std
 {
     /// <summary>

@@ -8,9 +8,17 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display.Notify
     /// </summary>
     public class InvokeNotify
     {
-        public string Family { get; set; }
+        public string Family
+        {
+            get;
+            set;
+        }
 
-        public string FunctionName { get; set; }
+        public string FunctionName
+        {
+            get;
+            set;
+        }
 
         public static InvokeNotify FromJsonToNotify(string json)
         {

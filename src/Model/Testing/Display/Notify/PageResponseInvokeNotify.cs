@@ -13,10 +13,29 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display.Notify
 
         public class PageResponseItem
         {
-            public string Item { get; set; }
-            public string SubItem { get; set; }
-            public string Interaction { get; set; }
-            public string Answer { get; set; }
+            public string Item
+            {
+                get;
+                set;
+            }
+
+            public string SubItem
+            {
+                get;
+                set;
+            }
+
+            public string Interaction
+            {
+                get;
+                set;
+            }
+
+            public string Answer
+            {
+                get;
+                set;
+            }
         }
 
         public PageResponseInvokeNotify()
@@ -30,7 +49,11 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display.Notify
             this.PageResponseItems = pageResponseItems;
         }
 
-        public List<PageResponseItem> PageResponseItems { get; set; }
+        public List<PageResponseItem> PageResponseItems
+        {
+            get;
+            set;
+        }
 
         public static bool MatchInvokeNotify(string family)
         {

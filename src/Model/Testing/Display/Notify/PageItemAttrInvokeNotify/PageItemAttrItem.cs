@@ -10,9 +10,17 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display.Notify.
         /// </summary>
         private const string HelpAttrName = "help";
 
-        public string Item { get; set; }
+        public string Item
+        {
+            get;
+            set;
+        }
 
-        public string Attr { get; set; }
+        public string Attr
+        {
+            get;
+            set;
+        }
 
         /// <summary>
         /// 所查看的是否为项的帮助。

@@ -11,10 +11,5 @@ namespace ETestPlatform.SubSystem.CBT.Model.Paper.SN.Mapping
             : base()
         {
         }
-
-        public SNMappingList(IEnumerable<SNMapping> collection)
-            : base(collection)
-        {
-        }
     }
 }
