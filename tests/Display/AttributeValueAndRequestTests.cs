@@ -23,15 +23,15 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Display
 
             public Item GetItemBySID(string sid)
             {
-                return sid == this.Item.SID ? this.Item : null;
+                return sid == "i1" ? this.Item : null;
             }
         }
 
         private static ItemSource MakeSource(string helpText)
         {
-            Item item = new Item("i1", new ItemAttribute("help", helpText,
+            Item item = new Item(new ItemAttribute(helpText,
                 new Dictionary<string, string> { { "r1", "/res/a.png" } }));
-            item.Attributes.Add("tip", new ItemAttribute("tip", "<b>tip</b>", null));
+            item.Attributes.Add("tip", new ItemAttribute("<b>tip</b>", null));
             return new ItemSource { Item = item };
         }
 

@@ -8,33 +8,11 @@ namespace ETestPlatform.Support.Functions
     /// <typeparam name="T">通知所携带的参数类型。</typeparam>
     public class ObjectEventObserver<T>
     {
-        #region 构造函数
-        /// <summary>
-        /// 初始化一个没有订阅者的观察者。
-        /// </summary>
-        public ObjectEventObserver()
-        {
-        }
-        #endregion
-
         #region 事件
         /// <summary>
         /// 收到通知事件。
         /// </summary>
         public event EventHandler<T> Notified;
-
-        /// <summary>
-        /// 引发收到通知事件。
-        /// </summary>
-        /// <param name="sender">引发通知的对象。</param>
-        /// <param name="e">通知参数。</param>
-        protected void OnNotified(object sender, T e)
-        {
-            if (this.Notified != null)
-            {
-                this.Notified(sender, e);
-            }
-        }
         #endregion
 
         #region 公开方法
@@ -45,7 +23,10 @@ namespace ETestPlatform.Support.Functions
         /// <param name="e">通知参数。</param>
         public void Notify(object sender, T e)
         {
-            this.OnNotified(sender, e);
+            if (this.Notified != null)
+            {
+                this.Notified(sender, e);
+            }
         }
         #endregion
     }

@@ -3,35 +3,24 @@ using System.Collections.Generic;
 namespace ETestPlatform.Biz.Model.Item
 {
     /// <summary>
-    /// 项属性：名称、文本（HTML）值及其引用的资源。
+    /// 项属性：文本（HTML）值及其引用的资源。
     /// </summary>
     public class ItemAttribute
     {
         #region 构造函数
         /// <summary>
-        /// 以名称、值和资源初始化项属性。
+        /// 以值和资源初始化项属性。
         /// </summary>
-        /// <param name="name">属性名。</param>
         /// <param name="value">属性值（文本或 HTML）。</param>
         /// <param name="resources">资源表：资源标识 → 资源文件路径。</param>
-        public ItemAttribute(string name, string value, IDictionary<string, string> resources)
+        public ItemAttribute(string value, IDictionary<string, string> resources)
         {
-            this.Name = name;
             this.Value = value;
             this.Resources = resources;
         }
         #endregion
 
         #region 属性
-        /// <summary>
-        /// 属性名。
-        /// </summary>
-        public string Name
-        {
-            get;
-            protected set;
-        }
-
         /// <summary>
         /// 属性值（文本或 HTML）。
         /// </summary>

@@ -11,6 +11,10 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display
     /// </summary>
     public class PageItemAttrInvokeNotify : InvokeNotify
     {
-        public List<PageItemAttrItem> PageItemAttrItems { get; set; }
+        public List<PageItemAttrItem> PageItemAttrItems
+        {
+            get;
+            set;
+        }
     }
 }

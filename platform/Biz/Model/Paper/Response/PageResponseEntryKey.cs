@@ -1,9 +1,11 @@
+using ETestPlatform.Biz.Model.Item.Element;
+
 namespace ETestPlatform.Biz.Model.Paper.Response
 {
     /// <summary>
-    /// 页面作答条目的键：项、子项、交互。
+    /// 页面作答条目的键：项、子项、交互，即作答元素的路径。
     /// </summary>
-    public class PageResponseEntryKey
+    public class PageResponseEntryKey : ItemElementPath
     {
         #region 构造函数
         /// <summary>
@@ -13,39 +15,8 @@ namespace ETestPlatform.Biz.Model.Paper.Response
         /// <param name="subItem">子项。</param>
         /// <param name="interaction">交互。</param>
         public PageResponseEntryKey(string item, string subItem, string interaction)
+            : base(item, subItem, interaction)
         {
-            this.Item = item;
-            this.SubItem = subItem;
-            this.Interaction = interaction;
-        }
-        #endregion
-
-        #region 属性
-        /// <summary>
-        /// 项。
-        /// </summary>
-        public string Item
-        {
-            get;
-            protected set;
-        }
-
-        /// <summary>
-        /// 子项。
-        /// </summary>
-        public string SubItem
-        {
-            get;
-            protected set;
-        }
-
-        /// <summary>
-        /// 交互。
-        /// </summary>
-        public string Interaction
-        {
-            get;
-            protected set;
         }
         #endregion
     }

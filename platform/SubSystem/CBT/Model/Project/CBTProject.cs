@@ -5,6 +5,10 @@ namespace ETestPlatform.SubSystem.CBT.Model.Project
     /// </summary>
     public class CBTProject
     {
+        #region 字段
+        private string name;
+        #endregion
+
         #region 构造函数
         /// <summary>
         /// 以项目名称初始化。
@@ -12,18 +16,7 @@ namespace ETestPlatform.SubSystem.CBT.Model.Project
         /// <param name="name">项目名称。</param>
         public CBTProject(string name)
         {
-            this.Name = name;
-        }
-        #endregion
-
-        #region 属性
-        /// <summary>
-        /// 项目名称。
-        /// </summary>
-        public string Name
-        {
-            get;
-            protected set;
+            this.name = name;
         }
         #endregion
 
@@ -34,7 +27,7 @@ namespace ETestPlatform.SubSystem.CBT.Model.Project
         /// <returns>项目名称。</returns>
         public string GetName()
         {
-            return this.Name;
+            return this.name;
         }
         #endregion
     }

@@ -13,7 +13,11 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display.Functio
             this.funcParams = funcParams;
         }
 
-        public string Name { get; protected set; }
+        public string Name
+        {
+            get;
+            protected set;
+        }
 
         public object[] GetParams()
         {

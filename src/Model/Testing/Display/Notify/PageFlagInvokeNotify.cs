@@ -14,10 +14,29 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display.Notify
 
         public class PageFlagItem
         {
-            public string Item { get; set; }
-            public string SubItem { get; set; }
-            public string Interaction { get; set; }
-            public bool Flag { get; set; }
+            public string Item
+            {
+                get;
+                set;
+            }
+
+            public string SubItem
+            {
+                get;
+                set;
+            }
+
+            public string Interaction
+            {
+                get;
+                set;
+            }
+
+            public bool Flag
+            {
+                get;
+                set;
+            }
         }
 
         public PageFlagInvokeNotify()
@@ -31,7 +50,11 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display.Notify
             this.PageFlagItems = pageFlagItems;
         }
 
-        public List<PageFlagItem> PageFlagItems { get; set; }
+        public List<PageFlagItem> PageFlagItems
+        {
+            get;
+            set;
+        }
 
         public static bool MatchInvokeNotify(string family)
         {

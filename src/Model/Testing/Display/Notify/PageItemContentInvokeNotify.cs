@@ -5,6 +5,10 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Model.Testing.Display.Notify
     /// </summary>
     public class PageItemContentInvokeNotify : InvokeNotify
     {
-        public string ItemContent { get; set; }
+        public string ItemContent
+        {
+            get;
+            set;
+        }
     }
 }
