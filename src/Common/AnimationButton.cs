@@ -38,6 +38,13 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Common {
             this.Invalidate();
         }
     
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
+                this.OnImageChanging(this.Image, null);
+            }
+            base.Dispose(disposing);
+        }
+    
         protected override void OnPaint(PaintEventArgs e) {
             // Moves each registered animated image to its current frame so that the base paint
             // draws the right one.

@@ -30,11 +30,13 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Common
         public static DialogResult ShowWindow(IProgressTask progressTask, String text = "进度",
             bool cancelEnabled = true, bool topMost = true, FormStartPosition startPosition = FormStartPosition.CenterScreen)
         {
-            ProgressWindow dlg = new ProgressWindow(progressTask, cancelEnabled);
-            dlg.Text = text;
-            dlg.TopMost = topMost;
-            dlg.StartPosition = startPosition;
-            return dlg.ShowDialog();
+            using (ProgressWindow dlg = new ProgressWindow(progressTask, cancelEnabled))
+            {
+                dlg.Text = text;
+                dlg.TopMost = topMost;
+                dlg.StartPosition = startPosition;
+                return dlg.ShowDialog();
+            }
         }
 
         protected void InitializeComponentEx()

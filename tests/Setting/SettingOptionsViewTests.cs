@@ -173,7 +173,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Setting
 
             strip.Items[0].PerformClick();
             Assert.Equal(new[] { "start" }, a.Executed);
-            Assert.Equal(new[] { "启动 -e -v", "停止" }, Shown(strip));
+            Assert.Equal(new[] { "启动 -e", "停止" }, Shown(strip));
         }
 
         [Fact]
@@ -181,12 +181,22 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Setting
         {
             Bar bar = new Bar();
             ToolStrip strip = Strip(new BarManager(), bar);
-            SwitchOption a = new SwitchOption("a", "开考", false), b = new SwitchOption("b", "录音", false);
-            new CBTToolBarSettingOptionsView(bar).SetSettingOptions(Options(a, b));
+            // 选项 a 与它的一个操作同名。
+            SwitchOption a = new SwitchOption("start", "开考", false), b = new SwitchOption("b", "录音", false);
+            CBTToolBarSettingOptionsView view = new CBTToolBarSettingOptionsView(bar);
+            view.SetSettingOptions(Options(a, b));
 
             b.ExecuteSettingOptionOperate("start");
             b.NotifySettingOptionStateChanged();
-            Assert.Equal(new[] { "启动", "停止 -e -v", "启动 -e -v", "停止" }, Shown(strip));
+            Assert.Equal(new[] { "启动", "停止 -e -v", "启动 -e", "停止" }, Shown(strip));
+            a.ExecuteSettingOptionOperate("start");
+            a.NotifySettingOptionStateChanged();
+            Assert.Equal(new[] { "启动 -e", "停止", "启动 -e", "停止" }, Shown(strip));
+
+            // 换了选项后，原先的选项不再刷新这个栏。
+            view.SetSettingOptions(Options(a));
+            b.NotifySettingOptionStateChanged();
+            Assert.Equal(new[] { "启动 -e", "停止" }, Shown(strip));
         }
 
         [Fact]

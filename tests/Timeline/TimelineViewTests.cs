@@ -208,6 +208,12 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Tests.Timeline
             Assert.Equal(new[] { "播放视频:a视频", "暂停视频:b视频", "暂停视频:a视频", "播放视频:b视频", "停止视频:a视频",
                 "停止视频:b视频", "播放视频:a视频", "暂停所有视频", "停止所有视频" }, Log(view));
 
+            // 从其他线程播放时，媒体控件在视图的线程上换文件。
+            System.IntPtr unused = view.Handle;
+            TestUi.OnOtherThread(() => view.PlayVideo(b));
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, b.ThreadId);
+            Assert.Equal("/res/b.dat", m.FileName);
+
             int notified = 0;
             view.SetVisibleInvokedNotify += (s, e) => notified++;
             view.SetVisible(false);

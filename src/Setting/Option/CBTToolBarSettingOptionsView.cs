@@ -74,13 +74,21 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Setting.Option
             bbi.Caption = settingOptionOperation.GetSettingOptionOperateText();
 
             bbi.Enabled = settingOptionOperation.GetSettingOptionOperateEnable();
-            bbi.Visibility = settingOptionOperation.GetSettingOptionOperateEnable() 
+            bbi.Visibility = settingOptionOperation.GetSettingOptionOperateVisible() 
                 ? DevExpress.XtraBars.BarItemVisibility.Always
                 : DevExpress.XtraBars.BarItemVisibility.Never;
         }
 
         protected void ClearView()
         {
+            if (settingOptions != null)
+            {
+                foreach (ISettingOption so in settingOptions)
+                {
+                    so.SettingOptionStateChanged -= new System.EventHandler(OnSettingOptionStateChanged);
+                }
+            }
+
             foreach (var bil in bils)
             {
                 bar.RemoveLink(bil);
@@ -156,10 +164,10 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Setting.Option
         protected BarSubItem FindBarSubItemBySettingOptionName(string settingOptionName)
         {
             System.Predicate<BarItemLink> match = (item) => 
-            { return string.Equals(item.Item.Name, settingOptionName); };
+            { return string.Equals((string)item.Item.Tag, settingOptionName); };
             BarItemLink item = bils.Find(match);
 
-            return null == item ? null : (BarSubItem)item.Item;
+            return null == item ? null : (BarSubItem)item.OwnerItem;
         }
 
         protected void UpdateSettingOptionView(BarSubItem bsi, ISettingOption settingOption)

@@ -43,15 +43,17 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Attribute
             string resSID_ResPath_Table = attrValViewDef.GetResSIDResPathTableText();
             this.wb.Navigate(filePath);
 
-            this.wb.DocumentCompleted += 
+            WebBrowserDocumentCompletedEventHandler setQuestionImage = 
                 (sender, e) =>
                 {
                     InvokeFunction(
                         new SetQuestionImageInvokeFunction(resSID_ResPath_Table));
                 };
+            this.wb.DocumentCompleted += setQuestionImage;
 
             // 临时控件显示，不可修改控件中的内容状态，关闭后直接返回可继续引用
             this.ShowDialog();
+            this.wb.DocumentCompleted -= setQuestionImage;
         }
 
         #endregion

@@ -159,7 +159,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
             this.Cursor = Cursors.Hand;
             this.AnswerState = false;
             this.FlagState = false;
-            this.focusState = false;
+            this.FocusState = false;
         }
 
         /// <summary> 

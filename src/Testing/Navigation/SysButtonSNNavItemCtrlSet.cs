@@ -103,10 +103,11 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
         public void ClearSNNavItems()
         {
             
-            foreach (SysButtonSNNavItemCtrl item in this.itemContainer.Controls)
+            foreach (SysButtonSNNavItemCtrl item in this.itemContainer.Controls.Cast<SysButtonSNNavItemCtrl>().ToArray())
             {
                 item.Click -= snNavItem_Click;
                 item.DoubleClick -= snNavItem_DoubleClick;
+                item.Dispose();
             }
 
             this.itemContainer.Controls.Clear();

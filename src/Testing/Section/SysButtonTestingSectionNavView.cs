@@ -176,7 +176,13 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Section
 
         public void ClearView()
         {
+            Control[] ctrls = new Control[panelContainer.Controls.Count];
+            panelContainer.Controls.CopyTo(ctrls, 0);
             panelContainer.Controls.Clear();
+            foreach (Control ctrl in ctrls)
+            {
+                ctrl.Dispose();
+            }
         }
 
         public void AddSectionNavInfo(UISectionSheet sectionNavInfo)

@@ -25,8 +25,10 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Setting
         private void OnBindControlClick(object sender, EventArgs e)
         {
             // A new form is created on each click, and ShowDialog blocks until the user closes it.
-            DeviceSettingForm frmDeviceSetting = new DeviceSettingForm();
-            frmDeviceSetting.ShowDialog();
+            using (DeviceSettingForm frmDeviceSetting = new DeviceSettingForm())
+            {
+                frmDeviceSetting.ShowDialog();
+            }
         }
 
         #region ITestingSettingView 成员

@@ -16,8 +16,10 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Setting
 
         private void OnBindControlClick(object sender, EventArgs e)
         {
-            DeviceSettingForm form = new DeviceSettingForm();
-            form.ShowDialog();
+            using (DeviceSettingForm form = new DeviceSettingForm())
+            {
+                form.ShowDialog();
+            }
         }
 
         public override void SetEnabled(bool enabled)

@@ -174,6 +174,14 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
         /// <param name="timelineResource"></param>
         public void PlayVideo(ITimelineResource timelineResource)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(
+                    new StartResourceHandler(this.PlayVideo),
+                    new Object[] { timelineResource });
+                return;
+            }
+
             this.ProxyPrintLine(string.Format("播放视频:{0}",
                 FormatFileName(timelineResource)));
 
