@@ -141,7 +141,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Common
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new SetProgressPositionBeginHandler(ProxySetProgressPositionEnd), end);
+                this.Invoke(new SetProgressPositionEndHandler(ProxySetProgressPositionEnd), end);
             }
             else
             {
@@ -153,7 +153,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Common
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new SetProgressPositionBeginHandler(ProxySetProgressPositionCurrent), current);
+                this.Invoke(new SetProgressPositionCurrentHandler(ProxySetProgressPositionCurrent), current);
             }
             else
             {

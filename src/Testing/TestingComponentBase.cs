@@ -62,7 +62,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing
             if (IsInvokeRequired())
             {
                 this.DoInvoke(
-                         new TestingComponentDef.SetEnabledHandler(this.DoSetVisible),
+                         new TestingComponentDef.SetVisibleHandler(this.DoSetVisible),
                          visible);
             }
             else
