@@ -21,12 +21,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Common
                 temp = temp.Parent;
             }
 
-            if (temp is Form)
-            {
-                return temp as Form;
-            }
-
-            return null;
+            return temp as Form;
         }
 
         /// <summary>

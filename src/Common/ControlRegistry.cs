@@ -26,7 +26,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Common
         /// </summary>
         public static bool ExistsGlobalCurrent()
         {
-            return (GlobalCurrent == null) ? false : true;
+            return GlobalCurrent != null;
         }
         /// <summary>
         /// 清除全局窗口

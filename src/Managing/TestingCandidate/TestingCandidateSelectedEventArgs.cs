@@ -13,7 +13,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Managing.TestingCandidate {
       protected set { this.testingCandidate = value; }
     }
     public Boolean ExistsTestingCandidate() {
-      return this.TestingCandidate == null ? false : true;
+      return this.TestingCandidate != null;
     }
     private CBTTestingCandidateBase testingCandidate;
   }

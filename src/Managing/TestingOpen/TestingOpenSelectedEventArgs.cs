@@ -26,7 +26,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Managing.TestingOpen
         /// <returns></returns>
         public bool ExistsTestingOpen()
         {
-            return (this.TestingOpen == null) ? false : true;
+            return this.TestingOpen != null;
         }
     }
 

@@ -172,11 +172,9 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Setting.Option
 
         protected void UpdateSettingOptionView(BarSubItem bsi, ISettingOption settingOption)
         {
-            int sooIndex = 0;
             BarButtonItem bbi;
             foreach (ISettingOptionOperation soo in settingOption.GetSettingOptionOperations())
             {
-                ++sooIndex;
                 bbi = (BarButtonItem)bils.Find(l => string.Equals(l.Item.Name, soo.GetSettingOptionOperateName()) && string.Equals((string)l.Item.Tag, settingOption.GetSettingOptionInfo().GetSettingOptionName())).Item;
 
                 UpdateSettingOptionOperationDisplayInfo(bbi, soo);

@@ -220,10 +220,8 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Display
 
             string displayViewText = GetPageDisplayViewText();
 
-            PageDisplayViewReply pageReply = new PageDisplayViewReply(
+            return new PageDisplayViewReply(
                 pageResponseEntries, displayViewText);
-
-            return pageReply;
         }
 
         public virtual void SetDisplayData(DisplayViewDataBase displayData)

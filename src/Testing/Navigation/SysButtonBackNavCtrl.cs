@@ -30,7 +30,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
         {
             if (BackNavigating != null)
             {
-                BackNavigating(sender, (EventArgs)e);
+                BackNavigating(sender, e);
             }
         }
 

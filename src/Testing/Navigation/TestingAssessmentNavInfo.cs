@@ -48,7 +48,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
 
         public bool IsSectionNameEmpty()
         {
-            return string.IsNullOrEmpty(this.SectionName) ? true : false;
+            return string.IsNullOrEmpty(this.SectionName);
         }
 
         #endregion

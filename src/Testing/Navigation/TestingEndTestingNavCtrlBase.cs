@@ -18,7 +18,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
         {
             if (EndTestingNavigating != null)
             {
-                EndTestingNavigating(sender, (EventArgs)e);
+                EndTestingNavigating(sender, e);
             }
         }
     }

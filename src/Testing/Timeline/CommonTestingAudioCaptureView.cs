@@ -30,8 +30,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
         private static string GetAudioCaptureFilePath(ITimelineResource timelineResource)
         {
             ITimelineResourcePathProvider pathProvider = TestingRunTimelineResourceContext.Current.TimelineResourcePathProvider;
-            string filePath = pathProvider.GetTimelineResourcePath(timelineResource);
-            return filePath;
+            return pathProvider.GetTimelineResourcePath(timelineResource);
         }
         #endregion AudioRecorder
 

@@ -18,8 +18,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
         {
             ITimelineResourcePathProvider timelineResourcePathProvider =
                 TestingRunTimelineResourceContext.Current.TimelineResourcePathProvider;
-            String path = timelineResourcePathProvider.GetTimelineResourcePath(timelineResource);
-            return path;
+            return timelineResourcePathProvider.GetTimelineResourcePath(timelineResource);
         }
 
         public CommonTestingAudioPlayView()
@@ -96,7 +95,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
 
         public void PauseAllAudios()
         {
-            ProxyPrintLine(String.Format("暂停所有音频"));
+            ProxyPrintLine("暂停所有音频");
 
             GetAudioPlayer().Pause();
         }
@@ -114,7 +113,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
 
         public void StopAllAudios()
         {
-            ProxyPrintLine(String.Format("停止所有音频"));
+            ProxyPrintLine("停止所有音频");
 
             GetAudioPlayer().Clear();
         }
@@ -137,8 +136,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
 
         public VolumeValue GetVolume()
         {
-            VolumeValue volume = VolumeValue.StandardToPercent(GetAudioPlayer().Volume);
-            return volume;
+            return VolumeValue.StandardToPercent(GetAudioPlayer().Volume);
         }
 
         public void SetVolume(VolumeValue volumeValue)

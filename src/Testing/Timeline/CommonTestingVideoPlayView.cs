@@ -268,8 +268,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timeline
         private static string GetVideoPlayFilePath(ITimelineResource timelineResource)
         {
             ITimelineResourcePathProvider provider = TestingRunTimelineResourceContext.Current.TimelineResourcePathProvider;
-            string fileName = provider.GetTimelineResourcePath(timelineResource);
-            return fileName;
+            return provider.GetTimelineResourcePath(timelineResource);
         }
 
         public void SetVisible(bool visible)
