@@ -88,9 +88,9 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Signing
         {
             this.editExams.SelectedItem = null;
             this.editExams.Items.Clear();
-            foreach (TRExam i in exams)
+            foreach (TRExam exam in exams)
             {
-                this.editExams.Items.Add(new TestingRunExamItem(i));
+                this.editExams.Items.Add(new TestingRunExamItem(exam));
             }
         }
         public bool Execute()

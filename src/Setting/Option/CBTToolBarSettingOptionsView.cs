@@ -100,23 +100,23 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Setting.Option
 
         protected void InitView(ISettingOptionCollection settingOptions)
         {
-            BarButtonItem bsi;
+            BarButtonItem bbi;
             foreach (ISettingOption so in settingOptions)
             {
                 foreach (ISettingOptionOperation soo in so.GetSettingOptionOperations())
                 {
-                    bsi = new BarButtonItem();
-                    bsi.Name = soo.GetSettingOptionOperateName();
-                    bsi.Tag = so.GetSettingOptionInfo().GetSettingOptionName();
-                    bsi.Alignment = BarItemLinkAlignment.Right;
-                    bsi.Appearance.ForeColor = ViewRenderColor;
-                    bsi.Appearance.Font = new System.Drawing.Font(bsi.Appearance.Font, System.Drawing.FontStyle.Bold);
-                    bsi.Appearance.Font = new System.Drawing.Font(bsi.Appearance.Font.Name, 20f, bsi.Appearance.Font.Style);
-                    bsi.ItemClick += bbi_new_ItemClick;
+                    bbi = new BarButtonItem();
+                    bbi.Name = soo.GetSettingOptionOperateName();
+                    bbi.Tag = so.GetSettingOptionInfo().GetSettingOptionName();
+                    bbi.Alignment = BarItemLinkAlignment.Right;
+                    bbi.Appearance.ForeColor = ViewRenderColor;
+                    bbi.Appearance.Font = new System.Drawing.Font(bbi.Appearance.Font, System.Drawing.FontStyle.Bold);
+                    bbi.Appearance.Font = new System.Drawing.Font(bbi.Appearance.Font.Name, 20f, bbi.Appearance.Font.Style);
+                    bbi.ItemClick += bbi_new_ItemClick;
 
-                    UpdateSettingOptionOperationDisplayInfo(bsi, soo);
+                    UpdateSettingOptionOperationDisplayInfo(bbi, soo);
 
-                    bils.Add(bar.AddItem(bsi));
+                    bils.Add(bar.AddItem(bbi));
                 }
 
                 so.SettingOptionStateChanged += new System.EventHandler(OnSettingOptionStateChanged);
@@ -139,18 +139,18 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Setting.Option
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             try
             {
-                string soo = e.Link.Item.Name;
-                string so = (string)e.Link.Item.Tag;
+                string operateName = e.Link.Item.Name;
+                string settingOptionName = (string)e.Link.Item.Tag;
 
                 BarSubItem bsi = (BarSubItem)e.Link.OwnerItem;
 
-                ISettingOption setting = settingOptions.GetSettingOptionByName(so);
+                ISettingOption setting = settingOptions.GetSettingOptionByName(settingOptionName);
                 System.Diagnostics.Debug.Assert(setting != null);
-                bool ret = setting.ExecuteSettingOptionOperate(soo);
+                bool ret = setting.ExecuteSettingOptionOperate(operateName);
 
                 UpdateSettingOptionView(bsi, setting);
 
-                if (string.Equals(soo, "_testingopen_us_disable") && ret)
+                if (string.Equals(operateName, "_testingopen_us_disable") && ret)
                 {
                     ClearCustomView();
                 }

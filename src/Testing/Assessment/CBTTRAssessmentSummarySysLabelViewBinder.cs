@@ -38,8 +38,8 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Assessment
 
         public void SetAssessment(ETestPlatform.SubSystem.CBT.Model.Assessment.CBTAssessmentBase assessment)
         {
-            TestingRun.Assessment.TRAssessment _assessment = (TestingRun.Assessment.TRAssessment)assessment;
-            this.editAssessmentName.Text = _assessment.Name;
+            TestingRun.Assessment.TRAssessment trAssessment = (TestingRun.Assessment.TRAssessment)assessment;
+            this.editAssessmentName.Text = trAssessment.Name;
         }
         #endregion
 

@@ -40,14 +40,14 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Attribute
             HtmlAttrValDisplayView attrValViewDef = new HtmlAttrValDisplayView(attributeValue);
             string filePath = attrValViewDef.GetTempAttrValDisplayViewFilePath();
 
-            string resSID_ResPath_Table = attrValViewDef.GetResSIDResPathTableText();
+            string resSIDResPathTable = attrValViewDef.GetResSIDResPathTableText();
             this.wb.Navigate(filePath);
 
             WebBrowserDocumentCompletedEventHandler setQuestionImage = 
                 (sender, e) =>
                 {
                     InvokeFunction(
-                        new SetQuestionImageInvokeFunction(resSID_ResPath_Table));
+                        new SetQuestionImageInvokeFunction(resSIDResPathTable));
                 };
             this.wb.DocumentCompleted += setQuestionImage;
 

@@ -248,12 +248,12 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Display
                 PageResponseInvokeNotify.MakePageResponseItems(
                     pageResponseEntries);
 
-            PageResponseInvokeNotify pinvokeNotify =
+            PageResponseInvokeNotify pageResponseInvokeNotify =
                 new PageResponseInvokeNotify(pageResponseItems);
 
             SetPageResponseInvokeFunction pageResponseFunction =
                 new SetPageResponseInvokeFunction(
-                    InvokeNotify.ToJson(pinvokeNotify));
+                    InvokeNotify.ToJson(pageResponseInvokeNotify));
 
             InvokeFunction(pageResponseFunction);
         }
@@ -263,25 +263,25 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Display
         {
             List<PageFlagInvokeNotify.PageFlagItem> pageFlagItems =
                 PageFlagInvokeNotify.MakePageFlagItems(pageFlagEntries);
-            PageFlagInvokeNotify pinvokeNotify =
+            PageFlagInvokeNotify pageFlagInvokeNotify =
                 new PageFlagInvokeNotify(pageFlagItems);
 
             SetPageFlagInvokeFunction pageFlagFunction =
                 new SetPageFlagInvokeFunction(
-                    InvokeNotify.ToJson(pinvokeNotify));
+                    InvokeNotify.ToJson(pageFlagInvokeNotify));
 
             InvokeFunction(pageFlagFunction);
         }
 
         public void SetPageFocus(ItemElementPath itemElementPath)
         {
-            SetPageFocusInvokeFunction pageFocFunction =
+            SetPageFocusInvokeFunction pageFocusFunction =
                 new SetPageFocusInvokeFunction(
                     itemElementPath.Item,
                     itemElementPath.SubItem,
                     itemElementPath.Interaction);
 
-            InvokeFunction(pageFocFunction);
+            InvokeFunction(pageFocusFunction);
         }
 
         public string GetPageItemContent(string page, string item)
@@ -293,9 +293,9 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Display
             if (getPageItemContentValue != null)
             {
 
-                PageItemContentInvokeNotify pageItemCIN =
+                PageItemContentInvokeNotify pageItemContentInvokeNotify =
                     InvokeNotify.FromJsonToNotify<PageItemContentInvokeNotify>(getPageItemContentValue);
-                itemContent = pageItemCIN.ItemContent;
+                itemContent = pageItemContentInvokeNotify.ItemContent;
             }
 
             return itemContent;

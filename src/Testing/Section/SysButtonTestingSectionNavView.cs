@@ -261,18 +261,18 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Section
 
         protected Control MakeControl(UISectionSheet sectionNavInfo)
         {
-            SectionNavItemEx tsk = new SectionNavItemEx(
+            SectionNavItemEx sectionNavItem = new SectionNavItemEx(
                 this.TSN_FGImage_Normal != null ? this.TSN_FGImage_Normal : ResourceProvider != null ? ResourceProvider.GetImageByResName(sectionNavInfo.UISSSetting.IconResName) : null, 
                 this.TSN_FGImage_Selected != null ? this.TSN_FGImage_Selected : ResourceProvider != null ? ResourceProvider.GetImageByResName(sectionNavInfo.UISSSetting.IconResName) : null,
                 this.TSN_BGImage_Normal,
                 this.TSN_BGImage_Selected);
 
-            tsk.SectionNavInfo = sectionNavInfo;
-            tsk.Height = HEIGHT_DEFAULT_VM_SECTION_NAV_INFO_CTRL;
+            sectionNavItem.SectionNavInfo = sectionNavInfo;
+            sectionNavItem.Height = HEIGHT_DEFAULT_VM_SECTION_NAV_INFO_CTRL;
 
-            tsk.SectionNavItemSelecting += new EventHandler(OnTSNItemSelecting);
+            sectionNavItem.SectionNavItemSelecting += new EventHandler(OnTSNItemSelecting);
 
-            return tsk;
+            return sectionNavItem;
         }
 
         void OnTSNItemSelecting(object sender, EventArgs e)

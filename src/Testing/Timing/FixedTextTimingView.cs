@@ -38,7 +38,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timing
 
         public void SetRemain(TimeValue remain)
         {
-            TimeValue remain_toSecond = remain.ConvertTo(TimeValueUnit.Second);
+            TimeValue remainInSeconds = remain.ConvertTo(TimeValueUnit.Second);
 
             if (IsOpenning() == false)
             {
@@ -46,7 +46,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Timing
             }
             // 将“秒”转换为“分:秒”
             // 不足2位的以0补至2位
-            displayer.Text = string.Format("剩余时间  {0:D2}:{1:D2}", (int)remain_toSecond.Value / 60, (int)remain_toSecond.Value % 60);
+            displayer.Text = string.Format("剩余时间  {0:D2}:{1:D2}", (int)remainInSeconds.Value / 60, (int)remainInSeconds.Value % 60);
         }
 
         public void SetText(string text)

@@ -7,8 +7,8 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Display.Attribute
     /// </summary>
     public class SetQuestionImageInvokeFunction : InvokeFunction
     {
-        public SetQuestionImageInvokeFunction(string resSID_ResPath_Table)
-            : base("SetQuestionImage", resSID_ResPath_Table)
+        public SetQuestionImageInvokeFunction(string resSIDResPathTable)
+            : base("SetQuestionImage", resSIDResPathTable)
         {
         }
     }
