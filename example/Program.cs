@@ -61,7 +61,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Example
             timer.Start();
 
             // Left: sections.
-            Panel left = new Panel { Dock = DockStyle.Left, Width = 180 };
+            Panel left = new Panel { Dock = DockStyle.Left, Width = SysButtonTestingSectionNavView.WIDTH_DEFAULT_VM_SECTION_NAV_INFO_CTRL };
             SysButtonTestingSectionNavView sectionNav = new SysButtonTestingSectionNavView(left,
                 tsn_BGImage_Normal: Filled(Color.WhiteSmoke), tsn_BGImage_Selected: Filled(Color.LightSkyBlue));
             foreach (string name in new[] { "第一部分 听力", "第二部分 阅读", "第三部分 口语" })
