@@ -118,7 +118,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
         }  
         #endregion void SetAnswerStates(IPageResponseEntryCollection pageResponseEntries)
 
-        #region void SetAnswerState_LastAnswerState(PageResponseEntryStat pageResponseEntryStat)
+        #region void SetAnswerState(PageResponseEntryStat pageResponseEntryStat)
         private delegate void SetAnswerStateWithStatHandler(PageResponseEntryStat pageResponseEntryStat);
         public void SetAnswerState(PageResponseEntryStat pageResponseEntryStat)
         {
@@ -132,9 +132,9 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
                 controller.SetAnswerState(pageResponseEntryStat);
             }
         }  
-        #endregion void SetAnswerState_LastAnswerState(PageResponseEntryStat pageResponseEntryStat)
+        #endregion void SetAnswerState(PageResponseEntryStat pageResponseEntryStat)
 
-        #region void SetAnswerStates_LastAnswerState(IPageResponseEntryCollection pageResponseEntries)
+        #region void SetAnswerStates(IPageResponseEntryStatCollection pageResponseEntryStats)
         public void SetAnswerStates(IPageResponseEntryStatCollection pageResponseEntryStats)
         {
             foreach (PageResponseEntryStat pageResponseEntryStat in pageResponseEntryStats)
@@ -142,7 +142,7 @@ namespace ETestPlatform.SubSystem.CBT.Presentation.Testing.Navigation
                 this.SetAnswerState(pageResponseEntryStat);
             }
         }  
-        #endregion void SetAnswerStates_LastAnswerState_LastAnswerState(IPageResponseEntryCollection pageResponseEntries)
+        #endregion void SetAnswerStates(IPageResponseEntryStatCollection pageResponseEntryStats)
 
         #region void ClearAnswerStates()
         private delegate void ClearAnswerStatesHandler();
